@@ -21,7 +21,7 @@ namespace randTesting
         public static List<byte> GenerateBytes(int count)
         {
             List<byte> ret = new List<byte>();
-            List<Thread> tasks = new List<Thread>();
+            List<Thread> threads = new List<Thread>();
             sw = 1;
             // At least two flipping threads are started, even on a single processor.
             for (int i = 0; i < (Environment.ProcessorCount == 1 ? 2 : Environment.ProcessorCount); i++)
@@ -29,13 +29,13 @@ namespace randTesting
                 ThreadStart starter = new ThreadStart(mashup);
                 Thread thisThread = new Thread(starter);
                 thisThread.Start();
-                tasks.Add(thisThread);
+                threads.Add(thisThread);
             }
             // Spin until every thread is running so sampling starts only once flipping is under
             // way.
-            while (tasks.Any(a => a.ThreadState != System.Threading.ThreadState.Running))
+            while (threads.Any(a => a.ThreadState != System.Threading.ThreadState.Running))
             { }
-            string waLength = "";
+            string bits = "";
             while (count > 0)
             {
                 // The 5 ms pause lets thread timing, not loop speed, decide each sampled bit.
@@ -43,22 +43,22 @@ namespace randTesting
                 int b = 0;
                 if (sw == 1)
                     b = 1;
-                waLength = waLength + b;
-                if (waLength.Length == 8)
+                bits = bits + b;
+                if (bits.Length == 8)
                 {
                     int Num = 0;
                     for (int i = 0; i < 8; i++)
                     {
                         // The first sampled bit is least significant, so "10100000" gives 1 + 4 =
                         // 5.
-                        Num += (int)(Math.Pow(2, i) * int.Parse(waLength.Substring(i, 1)));
+                        Num += (int)(Math.Pow(2, i) * int.Parse(bits.Substring(i, 1)));
                     }
-                    waLength = "";
+                    bits = "";
                     ret.Add((byte)Num);
                     count--;
                 }
             }
-            tasks.ForEach(thd =>
+            threads.ForEach(thd =>
             {
                 // Aborting ends the endless flip loops; failures here are swallowed.
                 try {thd.Abort(); } catch {}
