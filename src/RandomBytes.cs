@@ -26,8 +26,7 @@ namespace randTesting
             // At least two flipping threads are started, even on a single processor.
             for (int i = 0; i < (Environment.ProcessorCount == 1 ? 2 : Environment.ProcessorCount); i++)
             {
-                ThreadStart starter = new ThreadStart(mashup);
-                Thread thisThread = new Thread(starter);
+                Thread thisThread = new Thread(mashup);
                 thisThread.Start();
                 threads.Add(thisThread);
             }
